@@ -31,35 +31,35 @@ namespace Wells.Module
             // without error.
             if (pageServiceHelper != null)
             {
-                PageManifest<Project> pageManifest = new PageManifest<Project>();
+                PageManifest<Project> wellsSettingsManifest = new PageManifest<Project>();
                 // Ids must remain unique and unchanged, since the page service tells each
                 // registered page apart by its id.
-                pageManifest.Id = "Petrel.Wells.Pages.Project.WellsSettings";
+                wellsSettingsManifest.Id = "Petrel.Wells.Pages.Project.WellsSettings";
                 // Each call to the factory creates a fresh page instance, so no page state is
                 // shared between projects or openings.
-                pageManifest.PagePresentationFactory = (project => new PagePresentation(null, new ProjectSettingsPage3()));
-                pageServiceHelper.RegisterPageManifest(pageManifest);
+                wellsSettingsManifest.PagePresentationFactory = (project => new PagePresentation(null, new ProjectSettingsPage3()));
+                pageServiceHelper.RegisterPageManifest(wellsSettingsManifest);
                 // This overload takes the page id, a predicate that selects which objects get the
                 // page, and a factory that builds it; here the page appears only for the edit well
                 // points process.
                 pageServiceHelper.RegisterPageManifest("Petrel.Wells.Pages.EditWellPointsProcess.Hints", null, objectHandle => UiWellsSubject.isEditWellPointsProcess(objectHandle), null, objectHandle => new PagePresentation(null, new UiProcessEwtInfo()));
-                PageManifest<Borehole> pageManifest2 = new PageManifest<Borehole>();
-                pageManifest2.Id = "Petrel.Wells.Pages.Borehole.TimeStyle";
-                pageManifest2.PagePresentationFactory = (objectHandle => new PagePresentation(null, new LocalWellTimeStylePage()));
-                pageServiceHelper.RegisterPageManifest(pageManifest2);
-                PageManifest<BoreholeCollection> pageManifest3 = new PageManifest<BoreholeCollection>();
+                PageManifest<Borehole> boreholeTimeStyleManifest = new PageManifest<Borehole>();
+                boreholeTimeStyleManifest.Id = "Petrel.Wells.Pages.Borehole.TimeStyle";
+                boreholeTimeStyleManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new LocalWellTimeStylePage()));
+                pageServiceHelper.RegisterPageManifest(boreholeTimeStyleManifest);
+                PageManifest<BoreholeCollection> folderTimeStyleManifest = new PageManifest<BoreholeCollection>();
                 // Only a top-level folder with no parent collection gets the time style page, so
                 // nested folders never show it.
-                pageManifest3.Supports = (boreholeCollection => boreholeCollection.ParentBoreholeCollection == null);
-                pageManifest3.Id = "Petrel.Wells.Pages.BoreholeCollection.TimeStyle";
-                pageManifest3.PagePresentationFactory = (objectHandle => new PagePresentation(null, new WellTimeStylePage()));
-                pageServiceHelper.RegisterPageManifest(pageManifest3);
-                PageManifest<BoreholeCollection> pageManifest4 = new PageManifest<BoreholeCollection>();
+                folderTimeStyleManifest.Supports = (boreholeCollection => boreholeCollection.ParentBoreholeCollection == null);
+                folderTimeStyleManifest.Id = "Petrel.Wells.Pages.BoreholeCollection.TimeStyle";
+                folderTimeStyleManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new WellTimeStylePage()));
+                pageServiceHelper.RegisterPageManifest(folderTimeStyleManifest);
+                PageManifest<BoreholeCollection> folderThicknessStyleManifest = new PageManifest<BoreholeCollection>();
                 // Same top-level-only rule as the time style page above.
-                pageManifest4.Supports = (boreholeCollection => boreholeCollection.ParentBoreholeCollection == null);
-                pageManifest4.Id = "Petrel.Wells.Pages.BoreholeCollection.ThicknessStyle";
-                pageManifest4.PagePresentationFactory = (objectHandle => new PagePresentation(null, new WellThicknessStylePage()));
-                pageServiceHelper.RegisterPageManifest(pageManifest4);
+                folderThicknessStyleManifest.Supports = (boreholeCollection => boreholeCollection.ParentBoreholeCollection == null);
+                folderThicknessStyleManifest.Id = "Petrel.Wells.Pages.BoreholeCollection.ThicknessStyle";
+                folderThicknessStyleManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new WellThicknessStylePage()));
+                pageServiceHelper.RegisterPageManifest(folderThicknessStyleManifest);
                 pageServiceHelper.RegisterPageManifest("Petrel.Wells.Pages.WellPlanProcess.Hints", null, objectHandle => UiWellsSubject.isWellPlanProcess(objectHandle), null, objectHandle => new PagePresentation(null, new WplProcessPage()));
                 // The four log style pages share the same type test, so each applies only to well
                 // logs, dictionary logs and their versions, and a page is offered only when the
