@@ -37,7 +37,7 @@ namespace Wells.Module
                 wellsSettingsManifest.Id = "Petrel.Wells.Pages.Project.WellsSettings";
                 // Each call to the factory creates a fresh page instance, so no page state is
                 // shared between projects or openings.
-                wellsSettingsManifest.PagePresentationFactory = (project => new PagePresentation(null, new ProjectSettingsPage3()));
+                wellsSettingsManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new ProjectSettingsPage3()));
                 pageServiceHelper.RegisterPageManifest(wellsSettingsManifest);
                 // This overload takes the page id, a predicate that selects which objects get the
                 // page, and a factory that builds it; here the page appears only for the edit well
