@@ -37,7 +37,7 @@ namespace Wells.Module
                 wellsSettingsManifest.Id = "Petrel.Wells.Pages.Project.WellsSettings";
                 // Each call to the factory creates a fresh page instance, so no page state is
                 // shared between projects or openings.
-                wellsSettingsManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new ProjectSettingsPage3()));
+                wellsSettingsManifest.PagePresentationFactory = objectHandle => new PagePresentation(null, new ProjectSettingsPage3());
                 pageServiceHelper.RegisterPageManifest(wellsSettingsManifest);
                 // This overload takes the page id, a predicate that selects which objects get the
                 // page, and a factory that builds it; here the page appears only for the edit well
@@ -45,20 +45,20 @@ namespace Wells.Module
                 pageServiceHelper.RegisterPageManifest("Petrel.Wells.Pages.EditWellPointsProcess.Hints", null, objectHandle => UiWellsSubject.isEditWellPointsProcess(objectHandle), null, objectHandle => new PagePresentation(null, new UiProcessEwtInfo()));
                 PageManifest<Borehole> boreholeTimeStyleManifest = new PageManifest<Borehole>();
                 boreholeTimeStyleManifest.Id = "Petrel.Wells.Pages.Borehole.TimeStyle";
-                boreholeTimeStyleManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new LocalWellTimeStylePage()));
+                boreholeTimeStyleManifest.PagePresentationFactory = objectHandle => new PagePresentation(null, new LocalWellTimeStylePage());
                 pageServiceHelper.RegisterPageManifest(boreholeTimeStyleManifest);
                 PageManifest<BoreholeCollection> folderTimeStyleManifest = new PageManifest<BoreholeCollection>();
                 // Only a top-level folder with no parent collection gets the time style page, so
                 // nested folders never show it.
-                folderTimeStyleManifest.Supports = (boreholeCollection => boreholeCollection.ParentBoreholeCollection == null);
+                folderTimeStyleManifest.Supports = boreholeCollection => boreholeCollection.ParentBoreholeCollection == null;
                 folderTimeStyleManifest.Id = "Petrel.Wells.Pages.BoreholeCollection.TimeStyle";
-                folderTimeStyleManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new WellTimeStylePage()));
+                folderTimeStyleManifest.PagePresentationFactory = objectHandle => new PagePresentation(null, new WellTimeStylePage());
                 pageServiceHelper.RegisterPageManifest(folderTimeStyleManifest);
                 PageManifest<BoreholeCollection> folderThicknessStyleManifest = new PageManifest<BoreholeCollection>();
                 // Same top-level-only rule as the time style page above.
-                folderThicknessStyleManifest.Supports = (boreholeCollection => boreholeCollection.ParentBoreholeCollection == null);
+                folderThicknessStyleManifest.Supports = boreholeCollection => boreholeCollection.ParentBoreholeCollection == null;
                 folderThicknessStyleManifest.Id = "Petrel.Wells.Pages.BoreholeCollection.ThicknessStyle";
-                folderThicknessStyleManifest.PagePresentationFactory = (objectHandle => new PagePresentation(null, new WellThicknessStylePage()));
+                folderThicknessStyleManifest.PagePresentationFactory = objectHandle => new PagePresentation(null, new WellThicknessStylePage());
                 pageServiceHelper.RegisterPageManifest(folderThicknessStyleManifest);
                 pageServiceHelper.RegisterPageManifest("Petrel.Wells.Pages.WellPlanProcess.Hints", null, objectHandle => UiWellsSubject.isWellPlanProcess(objectHandle), null, objectHandle => new PagePresentation(null, new WplProcessPage()));
                 // The four log style pages share the same type test, so each applies only to well
